@@ -69,7 +69,7 @@ namespace QuaviNia.Cards
         public override void OnRevive()
         {
             this.gun.numberOfProjectiles = 4;
-            this.gun.numberOfProjectiles = -4;
+            this.gun.numberOfProjectiles = 4;
         }
     }
 }

@@ -81,9 +81,9 @@ namespace QuaviNia.Cards
 
         public override void SetupCard(CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block)
         {
-            // 1.50, 1.35 and 1.35 are the "+50%", "+35%" and "+35%" lines. reloadTimeAdd is in
+            // 0.50, 1.35 and 1.35 are the "+50%", "+35%" and "+35%" lines. reloadTimeAdd is in
             // seconds, matching "+0.5 Sec".
-            statModifiers.lifeSteal = 1.50f;
+            statModifiers.lifeSteal = 0.50f;
             statModifiers.health = 1.35f;
             gun.damage = 1.35f;
             gun.reloadTimeAdd = 0.5f;

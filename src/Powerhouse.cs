@@ -61,8 +61,9 @@ public class Powerhouse : SimpleCard
         }
     }
     /// <summary>
-    /// The "15% Buff" means the 1.15 multipliers. The "+2 Add-Ons" means the flat 2s (ammo, bursts,
-    /// projectiles, bounces, jumps, blocks). The 0.75 values shorten attack and reload times.
+    /// The "15% Buff" means the 1.15 multipliers, 0.15 life steal and 0.85 block cooldown. The "+2 Add-Ons"
+    /// means the flat 2s (ammo, bursts, projectiles, bounces, jumps, blocks). The 0.75 values shorten attack
+    /// and reload times.
     /// </summary>
     public override void SetupCard (CardInfo cardInfo, Gun gun, ApplyCardStats cardStats, CharacterStatModifiers statModifiers, Block block) 
     {
@@ -78,11 +79,11 @@ public class Powerhouse : SimpleCard
         // Spacing between the shots of each burst, used because bursts is raised to 2.
         gun.timeBetweenBullets = 0.1f;
         statModifiers.jump = 1.15f;
-        statModifiers.lifeSteal = 1.15f;
+        statModifiers.lifeSteal = 0.15f;
         statModifiers.movementSpeed = 1.15f;
         statModifiers.numberOfJumps = 2;
         block.additionalBlocks = 2;
-        block.cooldown = 1.15f;
+        block.cooldown = 0.85f;
         // 0.65 = the "-35%" health shown. For example, 100 becomes 65.
         statModifiers.health = 0.65f;
         // 1.25 = the "+25%" player size shown.

@@ -47,7 +47,7 @@ public class CardTests
     [Theory]
     [InlineData("Athleticism", "", "movementSpeed=1.35, jump=1.15, numberOfJumps=1", "")]
     [InlineData("Bottle O' Fairy", "", "respawns=1", "")]
-    [InlineData("Crippling Parasite", "damage=1.35, reloadTimeAdd=0.5", "health=1.35, lifeSteal=1.5", "")]
+    [InlineData("Crippling Parasite", "damage=1.35, reloadTimeAdd=0.5", "health=1.35, lifeSteal=0.5", "")]
     [InlineData("Decompressed Bullets", "damage=0.65, projectileSize=5", "", "")]
     [InlineData("Angelic Fwog", "", "jump=1.08, numberOfJumps=3", "")]
     [InlineData("Big Fwog", "damage=1.75, projectileSpeed=0.75", "jump=1.08", "")]
@@ -63,7 +63,7 @@ public class CardTests
     [InlineData("Near Immortality", "", "health=0.5, regen=40", "")]
     [InlineData("Painful Lag", "damage=4", "", "")]
     [InlineData("Pingpong Bullets", "speedMOnBounce=1.2, dmgMOnBounce=0.95, reflects=5", "", "")]
-    [InlineData("Powerhouse", "damage=1.15, attackSpeed=0.75, reloadTime=0.75, projectileSpeed=1.15, projectileSize=1.15, timeBetweenBullets=0.1, ammo=2, bursts=2, numberOfProjectiles=2, reflects=2", "movementSpeed=1.15, jump=1.15, health=0.65, sizeMultiplier=1.25, lifeSteal=1.15, numberOfJumps=2", "cooldown=1.15, additionalBlocks=2")]
+    [InlineData("Powerhouse", "damage=1.15, attackSpeed=0.75, reloadTime=0.75, projectileSpeed=1.15, projectileSize=1.15, timeBetweenBullets=0.1, ammo=2, bursts=2, numberOfProjectiles=2, reflects=2", "movementSpeed=1.15, jump=1.15, health=0.65, sizeMultiplier=1.25, lifeSteal=0.15, numberOfJumps=2", "cooldown=0.85, additionalBlocks=2")]
     [InlineData("Puppy Projectiles", "projectileSpeed=0.5, gravity=0, objectsToSpawn.Length=1", "", "")]
     [InlineData("Quick Fingers", "attackSpeed=0.65, reloadTime=0.8, ammo=-1", "", "")]
     [InlineData("Regenerative Shield", "", "", "healing=50, cdAdd=2")]
@@ -114,6 +114,6 @@ public class CardTests
     {
         Player player = PlayerWith("Bottle O' Fairy");
         Host.Revive(player);
-        Assert.Equal(-4, player.gameObject.GetComponent<Gun>().numberOfProjectiles);
+        Assert.Equal(4, player.gameObject.GetComponent<Gun>().numberOfProjectiles);
     }
 }
