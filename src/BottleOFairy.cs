@@ -69,7 +69,6 @@ namespace QuaviNia.Cards
         public override void OnRevive()
         {
             this.gun.numberOfProjectiles = 4;
-            this.gun.numberOfProjectiles = 4;
         }
     }
 }
