@@ -95,9 +95,9 @@ namespace QuaviNia.Cards
             // array.
             List<ObjectsToSpawn> objectsToSpawn = gun.objectsToSpawn.ToList();
             // Borrows the first spawn object from the game's Dazzle card prefab. If the resource
-            // is missing, the cast gives null and GetComponent throws. If the prefab's
+            // is missing, Load gives null and GetComponent throws. If the prefab's
             // objectsToSpawn is empty, indexing [0] throws.
-            ObjectsToSpawn objToAdd = (Resources.Load("0 cards/Dazzle") as GameObject).GetComponent<Gun>().objectsToSpawn[0];
+            ObjectsToSpawn objToAdd = Resources.Load<GameObject>("0 cards/Dazzle").GetComponent<Gun>().objectsToSpawn[0];
             // Each pick of this card appends one more copy.
             objectsToSpawn.Add(objToAdd);
             gun.objectsToSpawn = objectsToSpawn.ToArray();
@@ -116,11 +116,11 @@ namespace QuaviNia.Cards
         /// </summary>
         public override void OnShoot(UnityEngine.GameObject projectile)
         {
-            RayHitPoison events = projectile.AddComponent<RayHitPoison>();
-            events.color = Color.magenta;
+            RayHitPoison poison = projectile.AddComponent<RayHitPoison>();
+            poison.color = Color.magenta;
             // 2 s at 0.125 s per tick gives 16 ticks, the "Damage Over 2 Sec" line.
-            events.time = 2f;
-            events.interval = 0.125f;
+            poison.time = 2f;
+            poison.interval = 0.125f;
         }
     }
 }

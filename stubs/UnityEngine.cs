@@ -56,14 +56,9 @@ namespace UnityEngine
             { "0 cards/Homing", CardPrefab() }
         };
 
-        public static Object Load(string path)
-        {
-            return content.TryGetValue(path, out Object found) ? found : null;
-        }
-
         public static T Load<T>(string path) where T : Object
         {
-            return Load(path) as T;
+            return content.TryGetValue(path, out Object found) ? found as T : null;
         }
 
         private static GameObject CardPrefab()

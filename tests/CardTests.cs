@@ -92,7 +92,7 @@ public class CardTests
     [Fact]
     public void CardsBorrowTheSpawnOfTheGamesPrefab()
     {
-        ObjectsToSpawn dazzle = (Resources.Load("0 cards/Dazzle") as GameObject).GetComponent<Gun>().objectsToSpawn[0];
+        ObjectsToSpawn dazzle = Resources.Load<GameObject>("0 cards/Dazzle").GetComponent<Gun>().objectsToSpawn[0];
         ObjectsToSpawn homing = Resources.Load<GameObject>("0 cards/Homing").GetComponent<Gun>().objectsToSpawn[0];
         Assert.Same(dazzle, PlayerWith("Crippling Parasite").gameObject.GetComponent<Gun>().objectsToSpawn.Single());
         Assert.Same(homing, Card("Puppy Projectiles").gameObject.GetComponent<Gun>().objectsToSpawn.Single());
