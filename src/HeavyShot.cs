@@ -15,7 +15,7 @@ public class HeavyShot : SimpleCard
     {
         get
         {
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Heavy Shot",
                 Description = "Add some weight to your bullets to take a chunk out of your opponents health",
@@ -43,7 +43,6 @@ public class HeavyShot : SimpleCard
                     }
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

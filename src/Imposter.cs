@@ -12,7 +12,7 @@ public class Imposter : SimpleCard
     {
         get
         {
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Imposter",
                 Description = "Not sus",
@@ -55,7 +55,6 @@ public class Imposter : SimpleCard
                     },
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

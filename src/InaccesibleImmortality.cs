@@ -15,7 +15,7 @@ namespace QuaviNia.Cards
             {
                 // The rarity is looked up by name through RarityLib, so "Mythical" must be
                 // registered before this getter runs.
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Inaccesible Immortality",
                     Description = "A quickly regenerating, but weak body",
@@ -41,7 +41,6 @@ namespace QuaviNia.Cards
                         },                   
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>

@@ -15,7 +15,7 @@ namespace QuaviNia.Cards
             {
                 // "Legendary" is resolved by name through RarityLib and must exist when Details is
                 // read.
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Konkey Dong",
                     Description = "The superior 3rd cousin of Donkey Kong",
@@ -69,7 +69,6 @@ namespace QuaviNia.Cards
                         }, 
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>

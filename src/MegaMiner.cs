@@ -14,7 +14,7 @@ namespace QuaviNia.Cards
             {
                 // The doubled quotes in the description are two apostrophes shown around "miner",
                 // not an escaped quote.
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Mega Miner",
                     Description = "Some ''miner'' weapons improvements, allowing your bullets to drill through walls",
@@ -40,7 +40,6 @@ namespace QuaviNia.Cards
                         }
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>

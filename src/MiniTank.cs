@@ -14,7 +14,7 @@ public class MiniTank : SimpleCard
         get
         {
             // "Epic" is resolved by name through RarityLib and must be registered first.
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Mini Tank",
                 Description = "Become slightly more armored and heavier",
@@ -61,7 +61,6 @@ public class MiniTank : SimpleCard
                     },                        
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

@@ -12,7 +12,7 @@ public class MiniZoom : SimpleCard
     {
         get
         {
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Mini Zoom",
                 Description = "Gotta go fast... kind of",
@@ -38,7 +38,6 @@ public class MiniZoom : SimpleCard
                     },
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

@@ -15,7 +15,7 @@ public class NearImmortality : SimpleCard
         {
             // "Exotic" is resolved by name through RarityLib and must be registered before this
             // getter runs.
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Near Immortality",
                 Description = "The user can only die from a particularly powerful blow",
@@ -41,7 +41,6 @@ public class NearImmortality : SimpleCard
                     },                   
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

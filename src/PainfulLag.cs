@@ -14,7 +14,7 @@ namespace QuaviNia.Cards
         {
             get
             {
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Painful Lag",
                     Description = "Deal 50% damage on hit, then the other 50% 5 seconds later",
@@ -33,7 +33,6 @@ namespace QuaviNia.Cards
                         },
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>

@@ -12,7 +12,7 @@ namespace QuaviNia.Cards
         {
             get
             {
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Pingpong Bullets",
                     Description = "Make your bullets lightweight so that they grow faster and faster, while losing lethality, increasing the fun and chaos",
@@ -45,7 +45,6 @@ namespace QuaviNia.Cards
                         },
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>

@@ -15,7 +15,7 @@ public class Powerhouse : SimpleCard
         {
             // This card's stat lines leave simepleAmount at its default instead of setting
             // notAssigned as the other cards do.
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Powerhouse",
                 Description = "A powerful card. But at a <color=#ed1c2a>cost</color>",
@@ -57,7 +57,6 @@ public class Powerhouse : SimpleCard
                     }
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

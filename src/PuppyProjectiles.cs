@@ -15,7 +15,7 @@ public class PuppyProjectiles : SimpleCard
     {
         get
         {
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Puppy Projectiles",
                 Description = "Gentle bullets that will follow you around. Like a cute puppy!",
@@ -41,7 +41,6 @@ public class PuppyProjectiles : SimpleCard
                     },
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

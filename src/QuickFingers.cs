@@ -12,7 +12,7 @@ public class QuickFingers : SimpleCard
     {
         get
         {
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Quick Fingers",
                 Description = "Train your shooting hand to work faster",
@@ -47,7 +47,6 @@ public class QuickFingers : SimpleCard
                     },
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

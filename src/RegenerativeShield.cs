@@ -14,7 +14,7 @@ namespace QuaviNia.Cards
             get
             {
                 // "Exotic" is resolved by name through RarityLib and must be registered first.
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Regenerative Shield",
                     Description = "Regain your strength while shielding your body",
@@ -40,7 +40,6 @@ namespace QuaviNia.Cards
                         }
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>

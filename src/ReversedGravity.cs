@@ -14,7 +14,7 @@ public class ReversedGravity : SimpleCard
         get
         {
             // The title "Reversal" differs from the class name. Players see only the title.
-            CardDetails Details = new CardDetails
+            return new CardDetails
             {
                 Title = "Reversal",
                 Description = "Reverses your body and bullet gravity for fun",
@@ -47,7 +47,6 @@ public class ReversedGravity : SimpleCard
                     },
                 }
             };
-            return Details;  
         }
     }
     /// <summary>

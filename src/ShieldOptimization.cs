@@ -13,7 +13,7 @@ namespace QuaviNia.Cards
             get
             {
                 // This card's movement stat line reads "Spped" on screen.
-                CardDetails Details = new CardDetails
+                return new CardDetails
                 {
                     Title = "Shield Optimization",
                     Description = "Make a heavier, more powerful shield",
@@ -46,7 +46,6 @@ namespace QuaviNia.Cards
                         },
                     }
                 };
-            return Details;  
             }
         }
         /// <summary>
